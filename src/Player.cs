@@ -16,11 +16,9 @@ public class Player : MonoBehaviour {
     }
     void Update()
     {
-        // Only the dead state listens for space here, so jumping and restarting never share a
-        // press.
         if (deadth == true)
         {
-            if (Input.GetKey(KeyCode.Space))
+            if (Input.GetKeyDown(KeyCode.Space))
         {
         Application.LoadLevel("oynu1");
         // timeScale is global and outlives the scene load, so it must be reset from 0 or the

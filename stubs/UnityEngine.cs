@@ -39,7 +39,7 @@ public class Rigidbody2D : Component { public Vector3 velocity; }
 public class Collision2D { public GameObject gameObject; }
 public struct Quaternion { public static Quaternion identity; }
 public enum KeyCode { Space }
-public static class Input { public static bool space; public static bool GetKey(KeyCode key) => space; }
+public static class Input { public static bool space, held; public static bool GetKey(KeyCode key) => space; public static bool GetKeyDown(KeyCode key) => space && !held; }
 public static class Time { public static float timeScale = 1, deltaTime; }
 public static class Random { public static int Range(int min, int max) => System.Random.Shared.Next(min, max); }
 public static class Application {
@@ -62,6 +62,7 @@ public static class Engine {
         Each("Update");
         while (timers.OrderBy(t => t.due).FirstOrDefault(t => t.due <= now + 1e-6) is { act: not null } t)
             if (timers.Remove(t) && objects.Contains(t.obj)) t.act();
+        Input.held = Input.space;
     }
     static void Each(string method) {
         foreach (var c in objects.SelectMany(o => o.components).ToList().Where(c => objects.Contains(c.gameObject))) {
