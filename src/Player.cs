@@ -9,9 +9,9 @@ public class Player : MonoBehaviour {
     void Start() {
         deadth = false;
         rigid = GetComponent<Rigidbody2D>();
-        InvokeRepeating("Score12", 0.001f, 0.1f);
+        InvokeRepeating("AddScore", 0.001f, 0.1f);
     }
-    void Score12() {
+    void AddScore() {
         ScriptScore.UploadScore();
     }
     void Update()
